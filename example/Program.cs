@@ -1,4 +1,5 @@
 using System;
+using KeyView.Filter;
 using ManagedCSharp;
 
 // The start of both libraries: one command word a job, printing what each call returns.
@@ -7,6 +8,19 @@ static class Program
     static int Main(string[] args)
     {
         string command = args.Length > 0 ? args[0] : "";
+        try
+        {
+            return Run(command, args);
+        }
+        catch (Exception e)
+        {
+            Console.Error.WriteLine("error: " + e.Message);
+            return 1;
+        }
+    }
+
+    static int Run(string command, string[] args)
+    {
         switch (command)
         {
             case "value":
@@ -24,10 +38,36 @@ static class Program
             case "sso" when args.Length == 4:
                 Console.WriteLine(ManagedClass.GetTokenUsingSSO(args[1], args[2], args[3]));
                 return 0;
+            case "filter" when args.Length == 2:
+                Filter(args[1]);
+                return 0;
         }
         Console.Error.WriteLine("usage: Example value");
         Console.Error.WriteLine("       Example secret <clientId> <authority> <secret> <scope>");
         Console.Error.WriteLine("       Example sso <clientId> <authority> [scope]    (needs Windows)");
+        Console.Error.WriteLine("       Example filter <document>");
         return 2;
+    }
+
+    static void Filter(string document)
+    {
+        using (var session = new SessionImpl())
+        {
+            session.Config()
+                .Ocr(true, OCROrientation.Auto, OCRTextFindingMode.Normal, OCRDetectAlphabet.Auto, new[] { "en", "de" })
+                .Timeout(30)
+                .HiddenText(false);
+            using (DocumentImpl doc = session.Open(document))
+            using (DocInfo info = doc.Info())
+            {
+                Console.WriteLine("format: " + info.DocFormat() + ", " + info.Description());
+                Console.WriteLine("extension: " + info.Extension());
+                Console.WriteLine("class: " + info.DocClass() + ", " + info.DocClassName());
+                Console.WriteLine("version: " + info.Version());
+                Console.WriteLine("encrypted: " + info.Encrypted() + ", Windows RMS: " + info.WindowRMSEncrypted());
+                Console.WriteLine("encoded: MacBinary " + info.MacBinaryEncoded() + ", AppleSingle " + info.AppleSingleEncoded()
+                    + ", AppleDouble " + info.AppleDoubleEncoded() + ", Wang GDL " + info.WangGDLencoded());
+            }
+        }
     }
 }
