@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text;
 using KeyView.Filter;
 using ManagedCSharp;
 
@@ -38,18 +40,18 @@ static class Program
             case "sso" when args.Length == 4:
                 Console.WriteLine(ManagedClass.GetTokenUsingSSO(args[1], args[2], args[3]));
                 return 0;
-            case "filter" when args.Length == 2:
-                Filter(args[1]);
+            case "filter" when args.Length == 3:
+                Filter(args[1], args[2]);
                 return 0;
         }
         Console.Error.WriteLine("usage: Example value");
         Console.Error.WriteLine("       Example secret <clientId> <authority> <secret> <scope>");
         Console.Error.WriteLine("       Example sso <clientId> <authority> [scope]    (needs Windows)");
-        Console.Error.WriteLine("       Example filter <document>");
+        Console.Error.WriteLine("       Example filter <document> <output-file>");
         return 2;
     }
 
-    static void Filter(string document)
+    static void Filter(string document, string outputFile)
     {
         using (var session = new SessionImpl())
         {
@@ -67,6 +69,36 @@ static class Program
                 Console.WriteLine("encrypted: " + info.Encrypted() + ", Windows RMS: " + info.WindowRMSEncrypted());
                 Console.WriteLine("encoded: MacBinary " + info.MacBinaryEncoded() + ", AppleSingle " + info.AppleSingleEncoded()
                     + ", AppleDouble " + info.AppleDoubleEncoded() + ", Wang GDL " + info.WangGDLencoded());
+
+                doc.FilterToFile(outputFile);
+                Console.WriteLine("text written to " + outputFile);
+
+                Console.WriteLine("text through a stream:");
+                using (Stream stdout = Console.OpenStandardOutput())
+                using (var wrapper = new OutputStreamWrapper(stdout))
+                {
+                    doc.FilterToStream(wrapper);
+                }
+
+                var text = new MemoryStream();
+                using (FilterIStreamImpl reader = doc.Text())
+                {
+                    Console.WriteLine("first character: " + reader.Peek());
+                    byte[] buffer = new byte[4096];
+                    for (int n; (n = reader.Read(buffer, buffer.Length)) > 0; )
+                        text.Write(buffer, 0, n);
+                }
+                Console.WriteLine("text read back:");
+                Console.Write(Encoding.UTF8.GetString(text.ToArray()));
+
+                Metadata metadata = doc.Metadata();
+                SubfilesImpl subfiles = doc.Subfiles();
+                Console.WriteLine("metadata: " + (metadata != null) + ", subfiles: " + (subfiles != null));
+                metadata?.Dispose();
+                subfiles?.Dispose();
+                doc.Restrictions().Dispose();
+                doc.Close();
+                Console.WriteLine("closed");
             }
         }
     }

@@ -129,8 +129,8 @@ void delete_SessionImpl(Session *s) {
   free(s);
 }
 
-/* A document holds the whole file. */
-typedef struct { unsigned char *data; size_t size; } Document;
+/* A document holds the whole file until it is closed. */
+typedef struct { unsigned char *data; size_t size; int closed; } Document;
 
 Document *SessionImpl_Open(Session *s, const char *path) {
   (void)s;
@@ -202,7 +202,10 @@ static Info info_of(const Document *d) {
   return info;
 }
 
+static const char *const closed_message = "The document is closed";
+
 Info *DocumentImpl_Info(Document *d) {
+  if (d->closed) return fail("%s", closed_message);
   Info *info = malloc(sizeof(Info));
   *info = info_of(d);
   return info;
@@ -222,3 +225,95 @@ int DocInfo_AppleDoubleEncoded(Info *i) { (void)i; return 0; }
 int DocInfo_WangGDLencoded(Info *i) { (void)i; return 0; }
 int DocInfo_WindowRMSEncrypted(Info *i) { (void)i; return 0; }
 void delete_DocInfo(Info *i) { free(i); }
+
+void DocumentImpl_Close(Document *d) {
+  if (d->closed) {
+    fail("%s", closed_message);
+    return;
+  }
+  free(d->data);
+  d->data = NULL;
+  d->closed = 1;
+}
+
+/* The text of a plain-text document is its bytes as they are. */
+static const unsigned char *text_of(Document *d) {
+  if (d->closed) return fail("%s", closed_message);
+  if (info_of(d).format != FORMAT_TEXT) return fail("%s", "The stand-in filters plain text only");
+  return d->data ? d->data : (const unsigned char *)"";
+}
+
+void DocumentImpl_FilterToFile(Document *d, const char *path) {
+  const unsigned char *text = text_of(d);
+  if (!text) return;
+  FILE *f = fopen(path, "wb");
+  if (!f) {
+    fail("Cannot create '%s'", path);
+    return;
+  }
+  fwrite(text, 1, d->size, f);
+  fclose(f);
+}
+
+typedef void (*write_callback)(const unsigned char *data, int length);
+typedef struct { write_callback write; } OutputStreamWrapper;
+
+OutputStreamWrapper *new_OutputStreamWrapper(write_callback write) {
+  OutputStreamWrapper *w = malloc(sizeof(OutputStreamWrapper));
+  w->write = write;
+  return w;
+}
+
+void delete_OutputStreamWrapper(OutputStreamWrapper *w) { free(w); }
+
+void DocumentImpl_FilterToStream(Document *d, OutputStreamWrapper *w) {
+  const unsigned char *text = text_of(d);
+  if (text) w->write(text, (int)d->size);
+}
+
+/* A reader over its own copy of the text. */
+typedef struct { unsigned char *data; size_t size, pos; } Reader;
+
+Reader *DocumentImpl_Text(Document *d) {
+  const unsigned char *text = text_of(d);
+  if (!text) return NULL;
+  Reader *r = calloc(1, sizeof(Reader));
+  r->data = malloc(d->size + 1);
+  memcpy(r->data, text, d->size);
+  r->size = d->size;
+  return r;
+}
+
+int FilterIStreamImpl_Read(Reader *r, unsigned char *s, int count) {
+  size_t n = r->size - r->pos;
+  if (count < 0) count = 0;
+  if ((size_t)count < n) n = count;
+  memcpy(s, r->data + r->pos, n);
+  r->pos += n;
+  return (int)n;
+}
+
+int FilterIStreamImpl_Readsome(Reader *r, unsigned char *s, int count) { return FilterIStreamImpl_Read(r, s, count); }
+
+unsigned char FilterIStreamImpl_Peek(Reader *r) { return r->pos < r->size ? r->data[r->pos] : '\0'; }
+
+void delete_FilterIStreamImpl(Reader *r) {
+  if (!r) return;
+  free(r->data);
+  free(r);
+}
+
+/* The stand-in reads no metadata or subfiles, and knows of no restrictions. */
+typedef struct { int none; } Restrictions;
+
+Restrictions *DocumentImpl_Restrictions(Document *d) {
+  if (d->closed) return fail("%s", closed_message);
+  return calloc(1, sizeof(Restrictions));
+}
+
+void *DocumentImpl_Metadata(Document *d) { return d->closed ? fail("%s", closed_message) : NULL; }
+void *DocumentImpl_Subfiles(Document *d) { return d->closed ? fail("%s", closed_message) : NULL; }
+
+void delete_Restrictions(Restrictions *r) { free(r); }
+void delete_Metadata(void *m) { free(m); }
+void delete_SubfilesImpl(void *s) { free(s); }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using KeyView.Filter;
 using Xunit;
 
@@ -78,5 +79,72 @@ public class FilterTests : IDisposable
 
         var e = Assert.Throws<ApplicationException>(() => session.Open(path));
         Assert.Contains(path, e.Message);
+    }
+
+    [Fact]
+    public void FilterToFileWritesTheTextToAPathWithNoSlackAfterIt()
+    {
+        // A UTF-8 length that is a multiple of 8 leaves no zero bytes after the array by chance.
+        string output = Path.Combine(dir, "out.txt");
+        while (Encoding.UTF8.GetByteCount(output) % 8 != 0) output = output.Insert(output.Length - 4, "x");
+
+        using (DocumentImpl doc = session.Open(Write("in.txt", "Grüße\nzwei\n")))
+        {
+            doc.FilterToFile(output);
+        }
+        Assert.Equal("Grüße\nzwei\n", File.ReadAllText(output));
+    }
+
+    [Fact]
+    public void FilterToStreamWritesTheTextIntoTheStream()
+    {
+        var stream = new MemoryStream();
+        using (DocumentImpl doc = session.Open(Write("in.txt", "Grüße\n")))
+        using (var wrapper = new OutputStreamWrapper(stream))
+        {
+            doc.FilterToStream(wrapper);
+        }
+        Assert.Equal("Grüße\n", Encoding.UTF8.GetString(stream.ToArray()));
+    }
+
+    [Fact]
+    public void TextPeeksAndReadsToTheEnd()
+    {
+        using (DocumentImpl doc = session.Open(Write("in.txt", "hello world")))
+        using (FilterIStreamImpl text = doc.Text())
+        {
+            Assert.Equal('h', text.Peek());
+            byte[] buffer = new byte[8];
+            Assert.Equal(8, text.Read(buffer, 8));
+            Assert.Equal("hello wo", Encoding.UTF8.GetString(buffer));
+            Assert.Equal(3, text.Readsome(buffer, 8));
+            Assert.Equal("rld", Encoding.UTF8.GetString(buffer, 0, 3));
+            Assert.Equal(0, text.Read(buffer, 8));
+            Assert.Equal('\0', text.Peek());
+        }
+    }
+
+    [Fact]
+    public void FilteringAPdfThrowsTheStandInsMessage()
+    {
+        using (DocumentImpl pdf = session.Open(Write("report.pdf", "%PDF-1.7\n%%EOF\n")))
+        {
+            var e = Assert.Throws<ApplicationException>(() => pdf.Text());
+            Assert.Contains("plain text only", e.Message);
+        }
+    }
+
+    [Fact]
+    public void TextHasNoMetadataOrSubfilesAndRefusesCallsAfterClose()
+    {
+        using (DocumentImpl doc = session.Open(Write("in.txt", "text")))
+        {
+            Assert.Null(doc.Metadata());
+            Assert.Null(doc.Subfiles());
+            doc.Restrictions().Dispose();
+            doc.Close();
+            var e = Assert.Throws<ApplicationException>(() => doc.FilterToFile(Path.Combine(dir, "out.txt")));
+            Assert.Contains("closed", e.Message);
+        }
     }
 }

@@ -72,9 +72,10 @@ partial class DocumentImpl : global::System.IDisposable {
   /// </param>
   public void FilterToFile(string output_path) {
     // The path is converted to UTF-8 bytes here so non-ASCII file names reach native code intact.
-    // There is no terminating zero added in this code. A null path throws ArgumentNullException
-    // before any native call.
+    // The native side gets only a pointer, so a terminating zero is added. A null path throws
+    // ArgumentNullException before any native call.
     byte[] utf8 = System.Text.Encoding.UTF8.GetBytes(output_path);
+    System.Array.Resize(ref utf8, utf8.Length + 1);
     global::KeyView.Filter.filter_implPINVOKE.DocumentImpl_FilterToFile(swigCPtr, utf8);
     if (global::KeyView.Filter.filter_implPINVOKE.SWIGPendingException.Pending) throw global::KeyView.Filter.filter_implPINVOKE.SWIGPendingException.Retrieve();
   }
