@@ -43,4 +43,13 @@ public class ManagedClassTests
         Assert.StartsWith("ERROR", result);
         Assert.Contains("unknown or its secret is wrong", result);
     }
+
+    [Fact]
+    public void SsoGivesErrorTextWhenTheInteractiveSignInFails()
+    {
+        // No cached account and no broker here, so both overloads go on to the interactive sign-in,
+        // which fails without a Windows console window.
+        Assert.StartsWith("ERROR", ManagedClass.GetTokenUsingSSO(Client, Authority));
+        Assert.StartsWith("ERROR", ManagedClass.GetTokenUsingSSO(Client, Authority, "api://orders/.default"));
+    }
 }

@@ -50,8 +50,9 @@ namespace ManagedCSharp
                     .Build();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                return "ERROR" + ex.Message;
             }
             String[] scopes = { scope };
             // On failure the result is "ERROR" with the exception message appended directly after
@@ -168,9 +169,16 @@ namespace ManagedCSharp
             }
             catch (MsalUiRequiredException)
             {
-                authResult = await app.AcquireTokenInteractive(scopes)
-                    .ExecuteAsync();
-                return authResult.AccessToken;
+                try
+                {
+                    authResult = await app.AcquireTokenInteractive(scopes)
+                        .ExecuteAsync();
+                    return authResult.AccessToken;
+                }
+                catch (Exception ex)
+                {
+                    retErr += ex.Message;
+                }
             }
             catch (MsalServiceException ex)
             {
@@ -247,9 +255,16 @@ namespace ManagedCSharp
             }
             catch (MsalUiRequiredException)
             {
-                authResult = await app.AcquireTokenInteractive(scopes)
-                    .ExecuteAsync();
-                return authResult.AccessToken;
+                try
+                {
+                    authResult = await app.AcquireTokenInteractive(scopes)
+                        .ExecuteAsync();
+                    return authResult.AccessToken;
+                }
+                catch (Exception ex)
+                {
+                    retErr += ex.Message;
+                }
             }
             catch (MsalServiceException ex)
             {
