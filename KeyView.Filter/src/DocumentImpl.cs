@@ -7,11 +7,11 @@ using System.Runtime.InteropServices;
 /// Implements document interface.
 /// </summary>
 partial class DocumentImpl : global::System.IDisposable {
+  private global::System.Runtime.InteropServices.HandleRef swigCPtr;
   /// <summary>
   /// The name differs from swigCMemOwn in the other wrappers. This flag decides whether Dispose
   /// frees the native document.
   /// </summary>
-  private global::System.Runtime.InteropServices.HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 
   internal DocumentImpl(global::System.IntPtr cPtr, bool cMemoryOwn) {

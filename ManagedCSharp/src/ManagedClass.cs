@@ -98,8 +98,7 @@ namespace ManagedCSharp
         public static IntPtr GetConsoleOrTerminalWindow()
         {
             IntPtr consoleHandle = GetConsoleWindow();
-            IntPtr handle = GetAncestor(consoleHandle, GetAncestorFlags.GetRootOwner);
-            return handle;
+            return GetAncestor(consoleHandle, GetAncestorFlags.GetRootOwner);
         }
 
         public static string GetTokenUsingSSO(string sClient, String sAuthority)
